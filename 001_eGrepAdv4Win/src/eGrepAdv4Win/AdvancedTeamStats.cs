@@ -1,0 +1,16 @@
+using System.Security.Cryptography;
+using System.Data.OleDb;
+using System.Net.Sockets;
+using complement;
+
+namespace eGrepAdv4Win
+{
+	/// <summary>
+	/// Plain holder for a team's long and short names, with no checks.
+	/// </summary>
+	public class AdvancedTeamStats
+	{
+		public string TeamLongname { get; set; }
+		public string TeamShortname { get; set; }
+	}
+}
