@@ -45,7 +45,7 @@ namespace egreplibUI
         {
             // With no checker, or any status other than the three named ones, the last branch runs
             // and shows UNDEFINED on dark gray.
-            var status = checker?.Status ?? ServiceStatus.UNDEFINED;
+            var status = checker?.Status ?? ServiceStatus.Undefined;
             if (status == ServiceStatus.Online) {
                 lblStatus.BackColor = SystemColors.Control;
                 lblStatus.ForeColor = Color.Black;

@@ -1,0 +1,93 @@
+using System;
+using System.Threading;
+
+namespace complement.sync.Heartbeat
+{
+    /// <summary>
+    /// Checks the service again and again: every MainCheckIntervaSecondsl seconds while it is
+    /// Online, every WarnCheckIntervalSeconds seconds otherwise. The checks run on a pool thread;
+    /// the state changes, and so the events, are handed to the thread that called Start().
+    /// </summary>
+    public abstract class IntervalChecker : ServiceChecker
+    {
+        private readonly object _lock = new object();
+        private Timer _timer;
+        private SynchronizationContext _context;
+
+        public int MainCheckIntervaSecondsl { get; set; } = 60;
+        public int WarnCheckIntervalSeconds { get; set; } = 10;
+
+        /// <summary>
+        /// One check of the service: true when it answered.
+        /// </summary>
+        protected abstract bool Check();
+
+        public void Start()
+        {
+            lock (_lock)
+            {
+                Stop();
+                _context = SynchronizationContext.Current;
+                _timer = new Timer(CheckNow, null, 0, Timeout.Infinite);
+            }
+        }
+
+        public void Stop()
+        {
+            lock (_lock)
+            {
+                if (_timer != null) _timer.Dispose();
+                _timer = null;
+            }
+        }
+
+        public override void Dispose()
+        {
+            Stop();
+            base.Dispose();
+        }
+
+        private void CheckNow(object state)
+        {
+            OnStartThread(() => IsChecking = true);
+            bool answered = Check();
+            OnStartThread(() =>
+            {
+                IsChecking = false;
+                // A failed check makes an Online service Unstable, and any other one Offline.
+                if (answered)
+                {
+                    Status = ServiceStatus.Online;
+                }
+                else
+                {
+                    Status = Status == ServiceStatus.Online ? ServiceStatus.Unstable : ServiceStatus.Offline;
+                }
+                int seconds = Status == ServiceStatus.Online ? MainCheckIntervaSecondsl : WarnCheckIntervalSeconds;
+                _timer.Change(seconds * 1000, Timeout.Infinite);
+            });
+        }
+
+        /// <summary>
+        /// Runs the action on the thread that called Start(), unless the checker was stopped.
+        /// </summary>
+        private void OnStartThread(Action action)
+        {
+            SendOrPostCallback run = s =>
+            {
+                lock (_lock)
+                {
+                    if (_timer != null) action();
+                }
+            };
+            if (_context != null)
+            {
+                _context.Post(run, null);
+            }
+            else
+            {
+                run(null);
+            }
+        }
+    }
+}

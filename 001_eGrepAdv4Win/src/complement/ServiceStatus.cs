@@ -1,0 +1,10 @@
+namespace complement.sync.Heartbeat
+{
+    public enum ServiceStatus
+    {
+        Undefined,
+        Online,
+        Unstable,
+        Offline
+    }
+}

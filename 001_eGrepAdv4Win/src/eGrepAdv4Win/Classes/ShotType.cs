@@ -1,0 +1,9 @@
+namespace eGrepAdv4Win.Classes
+{
+    public enum ShotType
+    {
+        Save,
+        Goal,
+        BlockedShot
+    }
+}

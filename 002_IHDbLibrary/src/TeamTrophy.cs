@@ -1,0 +1,9 @@
+using System;
+
+namespace IHDbLibrary
+{
+    [Serializable]
+    public class TeamTrophy
+    {
+    }
+}
