@@ -49,23 +49,33 @@ namespace complement.sync.Heartbeat
 
         private void CheckNow(object state)
         {
-            OnStartThread(() => IsChecking = true);
-            bool answered = Check();
+            // Each step is handed on from the one before, so the changes keep their order even
+            // where the start thread's context runs posted work on pool threads.
             OnStartThread(() =>
             {
-                IsChecking = false;
-                // A failed check makes an Online service Unstable, and any other one Offline.
-                if (answered)
+                IsChecking = true;
+                ThreadPool.QueueUserWorkItem(s =>
                 {
-                    Status = ServiceStatus.Online;
-                }
-                else
-                {
-                    Status = Status == ServiceStatus.Online ? ServiceStatus.Unstable : ServiceStatus.Offline;
-                }
-                int seconds = Status == ServiceStatus.Online ? MainCheckIntervaSecondsl : WarnCheckIntervalSeconds;
-                _timer.Change(seconds * 1000, Timeout.Infinite);
+                    bool answered = Check();
+                    OnStartThread(() => Conclude(answered));
+                });
             });
+        }
+
+        private void Conclude(bool answered)
+        {
+            IsChecking = false;
+            // A failed check makes an Online service Unstable, and any other one Offline.
+            if (answered)
+            {
+                Status = ServiceStatus.Online;
+            }
+            else
+            {
+                Status = Status == ServiceStatus.Online ? ServiceStatus.Unstable : ServiceStatus.Offline;
+            }
+            int seconds = Status == ServiceStatus.Online ? MainCheckIntervaSecondsl : WarnCheckIntervalSeconds;
+            _timer.Change(seconds * 1000, Timeout.Infinite);
         }
 
         /// <summary>

@@ -33,6 +33,7 @@ namespace egreplibUI
                 // The icon subscribes to the checker itself; this control's own handler only
                 // updates the label.
                 statusIcon1.Checker = checker;
+                Checker_StatusChanged(this, EventArgs.Empty);
             }
             this.Disposed += StatusIndicator_Disposed;
         }
