@@ -54,6 +54,22 @@ namespace eGrepAdv4Win.Tests
                 Assert.True(Ui.WaitFor(() => status.Text == "ONLINE"));
                 Assert.Equal(ServiceStatus.Online, Ui.Get<StatusIcon>(form, "statusIcon1").Status);
             }
+
+            // A host that cannot be resolved, named by the settings of a domain of its own. Mono
+            // then reads that domain's settings file in this one too, so this step comes last.
+            string config = Path.GetTempFileName();
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"PingHost\" value=\"nohost.invalid\" /></appSettings></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("nohost", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                PingProbe probe = (PingProbe)domain.CreateInstanceAndUnwrap(typeof(PingProbe).Assembly.FullName, typeof(PingProbe).FullName);
+                Assert.Equal(ServiceStatus.Offline, probe.FirstStatus());
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.Delete(config);
+            }
         }
 
         [Fact]
@@ -72,28 +88,6 @@ namespace eGrepAdv4Win.Tests
             }
             Assert.Equal(new[] { ServiceStatus.Offline, ServiceStatus.Online, ServiceStatus.Unstable, ServiceStatus.Offline }, seen.ToArray());
             Assert.True(checkingChanges >= 7);
-        }
-
-        [Fact]
-        public void PingCheckerPingsTheConfiguredHost()
-        {
-            foreach (string host in new[] { "localhost", "nohost.invalid" })
-            {
-                string config = Path.GetTempFileName();
-                File.WriteAllText(config, "<configuration><appSettings><add key=\"PingHost\" value=\"" + host + "\" /></appSettings></configuration>");
-                AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config };
-                AppDomain domain = AppDomain.CreateDomain(host, null, setup);
-                try
-                {
-                    PingProbe probe = (PingProbe)domain.CreateInstanceAndUnwrap(typeof(PingProbe).Assembly.FullName, typeof(PingProbe).FullName);
-                    Assert.Equal(host == "localhost" ? ServiceStatus.Online : ServiceStatus.Offline, probe.FirstStatus());
-                }
-                finally
-                {
-                    AppDomain.Unload(domain);
-                    File.Delete(config);
-                }
-            }
         }
     }
 }

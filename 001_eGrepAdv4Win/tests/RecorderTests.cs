@@ -220,6 +220,8 @@ namespace eGrepAdv4Win.Tests
                 recorder.AddShot();
                 TextBox time = Ui.Get<TextBox>(recorder, "txtCurrentActionTimeMMSS");
                 GameAction shot = recorder.Actions.Single();
+                // The clock starts again from 0000 with each new period.
+                Thread.Sleep(1100);
 
                 Ui.Get<RadioButton>(form, "radOT").Checked = true;
                 time.Text = "1234";

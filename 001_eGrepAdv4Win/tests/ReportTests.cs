@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using eGrepAdv4Win.Classes;
 using Xunit;
@@ -95,10 +97,30 @@ namespace eGrepAdv4Win.Tests
         public void PrintReportWritesThePdfAndShowsIt()
         {
             // Under the test host the program's folder is the host's; the report reads its CSS there.
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report.css"), Path.Combine(Application.StartupPath, "Report.css"), true);
-            string pdf = Path.Combine(Application.StartupPath, "Reports", "2026-12-12_EHL-AWAY.pdf");
-            if (File.Exists(pdf)) File.Delete(pdf);
+            string css = Path.Combine(Application.StartupPath, "Report.css");
+            string reports = Path.Combine(Application.StartupPath, "Reports");
+            string pdf = Path.Combine(reports, "2026-12-12_EHL-AWAY.pdf");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report.css"), css, true);
+            if (Directory.Exists(reports)) Directory.Delete(reports, true);
 
+            // Under the test run, Mono's System.Web (the report's HtmlTextWriter) swaps in a
+            // configuration system of its own that has no PingHost: put the run's own back after.
+            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object settings = configSystem.GetValue(null);
+            try
+            {
+                PrintAndRead(pdf);
+            }
+            finally
+            {
+                configSystem.SetValue(null, settings);
+                File.Delete(css);
+                if (Directory.Exists(reports)) Directory.Delete(reports, true);
+            }
+        }
+
+        private static void PrintAndRead(string pdf)
+        {
             using (Form1 form = Ui.Open())
             {
                 ucEgaMain recorder = Ui.Recorder(form);
