@@ -44,11 +44,11 @@ namespace eGrepAdv4Win
                 Close();
                 return;
             }
-            ucEgaMain1.CurrentPeriod = 1;
-            ucEgaMain1.SetOperatingMode("SHOTS");
-            ucEgaMain1.SetHomeLeftToRight(true);
-            ucEgaMain1.SetTeamRosterOrder(true);
-            _clock.Start();
+            // Hand the bar's starting choices to the recorder as a change of them would; this also
+            // starts the clock.
+            radPeriod_CheckedChanged(radFirst, EventArgs.Empty);
+            radMode_CheckedChanged(radShots, EventArgs.Empty);
+            cbxHomePlaysLeftToRight_CheckedChanged(cbxHomePlaysLeftToRight, EventArgs.Empty);
         }
 
         /// <summary>
