@@ -17,6 +17,11 @@ namespace eGrepAdv4Win.Tests
             return button.Controls.OfType<Label>().Single(l => l.Dock == DockStyle.Top);
         }
 
+        private static void AssertButtonColour(ucEgaMain recorder, int playerId, Color colour)
+        {
+            Assert.All(Ui.PlayerButton(recorder, playerId).Controls.OfType<Label>(), l => Assert.Equal(colour, l.BackColor));
+        }
+
         [Fact]
         public void StartShowsRinkRostersAndTeamNames()
         {
@@ -124,9 +129,9 @@ namespace eGrepAdv4Win.Tests
                 Assert.Equal(19, faceoff.PlayerNr);
                 Assert.Equal(17, faceoff.OpponentPlayerNr);
                 Assert.Contains("#19", Ui.Get<ListBox>(recorder, "lisActions").Text);
-                Assert.All(Ui.PlayerButton(recorder, 104).Controls.OfType<Label>(), l => Assert.Equal(Color.Gold, l.BackColor));
-                Assert.All(Ui.PlayerButton(recorder, 204).Controls.OfType<Label>(), l => Assert.Equal(Color.Gold, l.BackColor));
-                Assert.All(Ui.PlayerButton(recorder, 205).Controls.OfType<Label>(), l => Assert.Equal(Color.White, l.BackColor));
+                AssertButtonColour(recorder, 104, Color.Gold);
+                AssertButtonColour(recorder, 204, Color.Gold);
+                AssertButtonColour(recorder, 205, Color.White);
             }
         }
 
@@ -149,7 +154,7 @@ namespace eGrepAdv4Win.Tests
                 Assert.Equal(new Point(445, 115), Ui.Get<Label>(recorder, "lblXYpos").Location);
                 Assert.Equal("H>>", Ui.Get<CheckBox>(recorder, "cbxHomeLeftToRight").Text);
                 Assert.Equal("0512", Ui.Get<TextBox>(recorder, "txtCurrentActionTimeMMSS").Text);
-                Assert.All(Ui.PlayerButton(recorder, 104).Controls.OfType<Label>(), l => Assert.Equal(Color.Gold, l.BackColor));
+                AssertButtonColour(recorder, 104, Color.Gold);
             }
         }
 
