@@ -1399,6 +1399,8 @@ namespace eGrepAdv4Win
                 Graphics g = System.Drawing.Graphics.FromImage(bm);
                 g.DrawImage(im, 0, 0, 16, 16);
                 bm.Save(home_save_memory, System.Drawing.Imaging.ImageFormat.Png);
+                g.Dispose();
+                bm.Dispose();
                 htmlBody = htmlBody.Replace("[home_save]", "data:image/png;base64," + Convert.ToBase64String(home_save_memory.ToArray()));
             }
             using (MemoryStream home_goal_memory = new MemoryStream())
@@ -1408,6 +1410,8 @@ namespace eGrepAdv4Win
                 Graphics g = System.Drawing.Graphics.FromImage(bm);
                 g.DrawImage(im, 0, 0, 16, 16);
                 bm.Save(home_goal_memory, System.Drawing.Imaging.ImageFormat.Png);
+                g.Dispose();
+                bm.Dispose();
                 htmlBody = htmlBody.Replace("[home_goal]", "data:image/png;base64," + Convert.ToBase64String(home_goal_memory.ToArray()));
             }
             using (MemoryStream home_block_memory = new MemoryStream())
@@ -1417,6 +1421,8 @@ namespace eGrepAdv4Win
                 Graphics g = System.Drawing.Graphics.FromImage(bm);
                 g.DrawImage(im, 0, 0, 16, 16);
                 bm.Save(home_block_memory, ImageFormat.Png);
+                g.Dispose();
+                bm.Dispose();
                 htmlBody = htmlBody.Replace("[home_block]", "data:image/png;base64," + Convert.ToBase64String(home_block_memory.ToArray()));
             }
 
@@ -1427,6 +1433,8 @@ namespace eGrepAdv4Win
                 Graphics g = System.Drawing.Graphics.FromImage(bm);
                 g.DrawImage(im, 0, 0, 16, 16);
                 bm.Save(away_save_memory, System.Drawing.Imaging.ImageFormat.Png);
+                g.Dispose();
+                bm.Dispose();
                 htmlBody = htmlBody.Replace("[away_save]", "data:image/png;base64," + Convert.ToBase64String(away_save_memory.ToArray()));
             }
             using (MemoryStream away_goal_memory = new MemoryStream())
@@ -1436,6 +1444,8 @@ namespace eGrepAdv4Win
                 Graphics g = System.Drawing.Graphics.FromImage(bm);
                 g.DrawImage(im, 0, 0, 16, 16);
                 bm.Save(away_goal_memory, System.Drawing.Imaging.ImageFormat.Png);
+                g.Dispose();
+                bm.Dispose();
                 htmlBody = htmlBody.Replace("[away_goal]", "data:image/png;base64," + Convert.ToBase64String(away_goal_memory.ToArray()));
             }
             using (MemoryStream away_block_memory = new MemoryStream())
@@ -1445,6 +1455,8 @@ namespace eGrepAdv4Win
                 Graphics g = System.Drawing.Graphics.FromImage(bm);
                 g.DrawImage(im, 0, 0, 16, 16);
                 bm.Save(away_block_memory, System.Drawing.Imaging.ImageFormat.Png);
+                g.Dispose();
+                bm.Dispose();
                 htmlBody = htmlBody.Replace("[away_block]", "data:image/png;base64," + Convert.ToBase64String(away_block_memory.ToArray()));
             }
 
@@ -1461,6 +1473,7 @@ namespace eGrepAdv4Win
             prt.SetPdfContent(Path.Combine(Application.StartupPath, "Reports", resultfile));
             prt.SetWindowSize(this.ParentForm.Width, this.ParentForm.Height);
             prt.ShowDialog();
+            prt.Dispose();
         }
 
 
@@ -2054,6 +2067,8 @@ namespace eGrepAdv4Win
                 }
             }
 
+            grafix.Dispose();
+            using (bitmap)
             using (MemoryStream memory = new MemoryStream())
             {
                 bitmap.Save(memory,System.Drawing.Imaging.ImageFormat.Png);

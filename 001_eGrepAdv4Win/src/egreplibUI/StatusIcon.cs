@@ -78,7 +78,7 @@ namespace egreplibUI
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(this.BackColor), this.ClientRectangle);
+            using (SolidBrush brush = new SolidBrush(this.BackColor)) e.Graphics.FillRectangle(brush, this.ClientRectangle);
             // Each status has a pair of cells, with the checking variant just after it: Unstable
             // while checking gives i = 3, source x = 48. Any other status uses cell 6 or 7.
             int i = 6;

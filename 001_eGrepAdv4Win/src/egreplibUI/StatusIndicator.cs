@@ -68,12 +68,13 @@ namespace egreplibUI
         }
 
         /// <summary>
-        /// Stop before Dispose, then null the field so later handlers find no checker.
+        /// Stop before Dispose, then null the field so later handlers find no checker. A handle
+        /// that is only being recreated keeps the checker running.
         /// </summary>
         protected override void OnHandleDestroyed(EventArgs e)
         {
             base.OnHandleDestroyed(e);
-            if (checker != null) {
+            if (checker != null && !RecreatingHandle) {
                 (checker as IntervalChecker)?.Stop();
                 checker.Dispose();
                 checker = null;
