@@ -77,7 +77,7 @@ namespace eGrepAdv4Win.Tests
         {
             List<ServiceStatus> seen = new List<ServiceStatus>();
             int checkingChanges = 0;
-            using (ScriptedChecker checker = new ScriptedChecker { MainCheckIntervaSecondsl = 1, WarnCheckIntervalSeconds = 1 })
+            using (ScriptedChecker checker = new ScriptedChecker { MainCheckIntervalSeconds = 1, WarnCheckIntervalSeconds = 1 })
             {
                 foreach (bool answer in new[] { false, true, false, false }) checker.Answers.Enqueue(answer);
                 checker.StatusChanged += (s, e) => { lock (seen) seen.Add(checker.Status); };

@@ -4,7 +4,7 @@ using System.Threading;
 namespace complement.sync.Heartbeat
 {
     /// <summary>
-    /// Checks the service again and again: every MainCheckIntervaSecondsl seconds while it is
+    /// Checks the service again and again: every MainCheckIntervalSeconds seconds while it is
     /// Online, every WarnCheckIntervalSeconds seconds otherwise. The checks run on a pool thread;
     /// the state changes, and so the events, are handed to the thread that called Start().
     /// </summary>
@@ -14,7 +14,7 @@ namespace complement.sync.Heartbeat
         private Timer _timer;
         private SynchronizationContext _context;
 
-        public int MainCheckIntervaSecondsl { get; set; } = 60;
+        public int MainCheckIntervalSeconds { get; set; } = 60;
         public int WarnCheckIntervalSeconds { get; set; } = 10;
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace complement.sync.Heartbeat
             {
                 Status = Status == ServiceStatus.Online ? ServiceStatus.Unstable : ServiceStatus.Offline;
             }
-            int seconds = Status == ServiceStatus.Online ? MainCheckIntervaSecondsl : WarnCheckIntervalSeconds;
+            int seconds = Status == ServiceStatus.Online ? MainCheckIntervalSeconds : WarnCheckIntervalSeconds;
             _timer.Change(seconds * 1000, Timeout.Infinite);
         }
 

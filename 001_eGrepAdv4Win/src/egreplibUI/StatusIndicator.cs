@@ -24,7 +24,7 @@ namespace egreplibUI
             // the designer from starting a live checker.
             if (!this.DesignMode && LicenseManager.UsageMode != LicenseUsageMode.Designtime) {
                 checker = new PingChecker() {
-                    MainCheckIntervaSecondsl = 5,
+                    MainCheckIntervalSeconds = 5,
                     WarnCheckIntervalSeconds = 3
                 };
                 checker.StatusChanged += Checker_StatusChanged;
