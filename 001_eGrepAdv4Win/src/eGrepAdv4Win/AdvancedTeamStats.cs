@@ -1,8 +1,3 @@
-using System.Security.Cryptography;
-using System.Data.OleDb;
-using System.Net.Sockets;
-using complement;
-
 namespace eGrepAdv4Win
 {
 	/// <summary>

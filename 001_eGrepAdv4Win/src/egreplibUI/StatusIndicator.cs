@@ -39,7 +39,6 @@ namespace egreplibUI
         }
 
         private void Checker_IsCheckingChange(object sender, EventArgs e) {
-            bool isCheck = checker?.IsChecking ?? false;
         }
 
         private void Checker_StatusChanged(object sender, EventArgs e)
