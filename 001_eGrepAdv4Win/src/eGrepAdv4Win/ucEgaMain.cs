@@ -381,14 +381,14 @@ namespace eGrepAdv4Win
 
             // Only players with a jersey number above 0 get a button. This overload keeps roster
             // order, while the other overload sorts by jersey number.
-            foreach (clsSinglePlayer p in ((List<clsSinglePlayer>)(report.playersHome.Where(p => p.playerJerseyNr > 0)).ToList()))
+            foreach (clsSinglePlayer p in report.playersHome.Where(p => p.playerJerseyNr > 0).ToList())
             {
                 Panel pan = CreatePanel(p);
                 pan.Click += new EventHandler(pan_Click);
                 flpHome.Controls.Add(pan);
             }
 
-            foreach (clsSinglePlayer p in ((List<clsSinglePlayer>)(report.playersAway.Where(p => p.playerJerseyNr > 0)).ToList()))
+            foreach (clsSinglePlayer p in report.playersAway.Where(p => p.playerJerseyNr > 0).ToList())
             {
                 Panel pan = CreatePanel(p);
                 pan.Click += new EventHandler(pan_Click);
@@ -438,7 +438,7 @@ namespace eGrepAdv4Win
             flpHome.Controls.Clear();
             flpAway.Controls.Clear();
 
-            foreach (clsSinglePlayer p in ((List<clsSinglePlayer>)(report.playersHome.Where(p => p.playerJerseyNr > 0).OrderBy(p=>p.playerJerseyNr)).ToList()))
+            foreach (clsSinglePlayer p in report.playersHome.Where(p => p.playerJerseyNr > 0).OrderBy(p=>p.playerJerseyNr).ToList())
             {
                 Panel pan = CreatePanel(p);
                 pan.Click += new EventHandler(pan_Click);
@@ -446,7 +446,7 @@ namespace eGrepAdv4Win
             }
 
 
-            foreach (clsSinglePlayer p in ((List<clsSinglePlayer>)(report.playersAway.Where(p => p.playerJerseyNr > 0).OrderBy(p => p.playerJerseyNr)).ToList()))
+            foreach (clsSinglePlayer p in report.playersAway.Where(p => p.playerJerseyNr > 0).OrderBy(p => p.playerJerseyNr).ToList())
             {
                 Panel pan = CreatePanel(p);
                 pan.Click += new EventHandler(pan_Click);
@@ -726,7 +726,7 @@ namespace eGrepAdv4Win
                 btnTeamSide.BackColor = _homeBackColor;
                 
                 // black or white color?
-                btnTeamSide.ForeColor = PerceivedBrightness(_homeBackColor) > 130 ? Color.Black : Color.White; ;
+                btnTeamSide.ForeColor = PerceivedBrightness(_homeBackColor) > 130 ? Color.Black : Color.White;
                 
                 flpHome.BackColor = Color.White;
                 flpAway.BackColor = (action.GetType() == typeof(FaceoffAction) || (action.GetType() == typeof(ShotAction) && action.ActionSubType == "BLOCKED")) ? Color.LightGray : Color.Gray;
@@ -736,7 +736,7 @@ namespace eGrepAdv4Win
                 btnTeamSide.BackColor = _awayBackColor;
                 
                 // black or white color?
-                btnTeamSide.ForeColor = PerceivedBrightness(_awayBackColor) > 130 ? Color.Black : Color.White; ;
+                btnTeamSide.ForeColor = PerceivedBrightness(_awayBackColor) > 130 ? Color.Black : Color.White;
 
                 flpHome.BackColor = (action.GetType() == typeof(FaceoffAction) || (action.GetType() == typeof(ShotAction) && action.ActionSubType == "BLOCKED")) ? Color.LightGray : Color.Gray;
                 flpAway.BackColor = Color.White;
@@ -1770,8 +1770,7 @@ namespace eGrepAdv4Win
         /// <returns></returns>
         private string GenerateShotOnGoalHTMLTable(ShotsOnGoalPerTeam summary)
         {
-            List<clsSinglePlayer> plist = new List<clsSinglePlayer>();
-            plist = summary.IsHomeTeam ? _report.playersHome : _report.playersAway;
+            List<clsSinglePlayer> plist = summary.IsHomeTeam ? _report.playersHome : _report.playersAway;
 
             string cssclass = summary.IsHomeTeam ? "home" : "away";
             StringWriter stringWriter = new StringWriter();
@@ -1880,8 +1879,7 @@ namespace eGrepAdv4Win
 
         private string GenerateFaceoffHtmlTable(FaceoffsPerTeam summary)
         {
-            List<clsSinglePlayer> plist = new List<clsSinglePlayer>();
-            plist = summary.IsHomeTeam ? _report.playersHome : _report.playersAway;
+            List<clsSinglePlayer> plist = summary.IsHomeTeam ? _report.playersHome : _report.playersAway;
 
             string cssclass = summary.IsHomeTeam ? "home" : "away";
             StringWriter stringWriter = new StringWriter();
