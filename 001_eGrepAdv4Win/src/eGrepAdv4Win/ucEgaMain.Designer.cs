@@ -129,7 +129,7 @@ namespace eGrepAdv4Win
             this.ShotMissToolStripMenuItem.Tag = "SHOT-MISS";
             this.ShotMissToolStripMenuItem.Text = "SHOT MISS";
             this.ShotMissToolStripMenuItem.Visible = false;
-            this.ShotMissToolStripMenuItem.Click += new System.EventHandler(this.sHOTMISSToolStripMenuItem_Click);
+            this.ShotMissToolStripMenuItem.Click += new System.EventHandler(this.ShotMissToolStripMenuItem_Click);
             // 
             // ShotSaveToolStripMenuItem
             // 
@@ -181,7 +181,7 @@ namespace eGrepAdv4Win
             this.DelayedPenaltyToolStripMenuItem.Size = new System.Drawing.Size(223, 22);
             this.DelayedPenaltyToolStripMenuItem.Text = "DELAYED PENALTY";
             this.DelayedPenaltyToolStripMenuItem.Visible = false;
-            this.DelayedPenaltyToolStripMenuItem.Click += new System.EventHandler(this.dELAYEDPENALTYToolStripMenuItem_Click);
+            this.DelayedPenaltyToolStripMenuItem.Click += new System.EventHandler(this.DelayedPenaltyToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -376,7 +376,7 @@ namespace eGrepAdv4Win
             this.btnDelayedPen.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnDelayedPen.UseVisualStyleBackColor = true;
             this.btnDelayedPen.Visible = false;
-            this.btnDelayedPen.Click += new System.EventHandler(this.button4_Click);
+            this.btnDelayedPen.Click += new System.EventHandler(this.btnDelayedPen_Click);
             // 
             // txtCurrentActionTimeMMSS
             // 
@@ -453,7 +453,7 @@ namespace eGrepAdv4Win
             this.btnTeamSide.TabIndex = 2;
             this.btnTeamSide.Text = "HOME";
             this.btnTeamSide.UseVisualStyleBackColor = true;
-            this.btnTeamSide.Click += new System.EventHandler(this.btnTeamSide_Click_1);
+            this.btnTeamSide.Click += new System.EventHandler(this.btnTeamSide_Click);
             // 
             // imlMenuIcons
             // 

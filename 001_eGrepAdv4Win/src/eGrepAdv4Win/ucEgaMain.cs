@@ -635,7 +635,7 @@ namespace eGrepAdv4Win
             GenerateActionSummary();
         }
 
-        private void sHOTMISSToolStripMenuItem_Click(object sender, EventArgs e)
+        private void ShotMissToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
@@ -868,7 +868,7 @@ namespace eGrepAdv4Win
             catch (Exception) { return; }
         }
 
-        private void btnTeamSide_Click_1(object sender, EventArgs e)
+        private void btnTeamSide_Click(object sender, EventArgs e)
         {
             if (lisActions.SelectedIndex < 0) return;
 
@@ -1243,12 +1243,12 @@ namespace eGrepAdv4Win
         {
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void btnDelayedPen_Click(object sender, EventArgs e)
         {
             AddDelayedPenalty();
         }
 
-        private void dELAYEDPENALTYToolStripMenuItem_Click(object sender, EventArgs e)
+        private void DelayedPenaltyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AddDelayedPenalty();
         }
@@ -1509,18 +1509,18 @@ namespace eGrepAdv4Win
             StringWriter stringWriter = new StringWriter();
 
 
-            using (HtmlTextWriter wastl = new HtmlTextWriter(stringWriter))
+            using (HtmlTextWriter writer = new HtmlTextWriter(stringWriter))
             {
                 // The "print" class goes on the chart heading only when at least one team section
                 // comes before it. The first heading of the document never gets it.
                 if (cbxBoxFaceoffHome.Checked || cbxBoxShotOnGoalHome.Checked || cbxBoxFaceoffAway.Checked || cbxBoxShotOnGoalAway.Checked)
                 {
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Class, "print");
+                    writer.AddAttribute(HtmlTextWriterAttribute.Class, "print");
                 }
-                wastl.AddStyleAttribute(HtmlTextWriterStyle.TextAlign, "center");
-                wastl.RenderBeginTag(HtmlTextWriterTag.H2);
-                wastl.Write("SHOT-CHART");
-                wastl.RenderEndTag();
+                writer.AddStyleAttribute(HtmlTextWriterStyle.TextAlign, "center");
+                writer.RenderBeginTag(HtmlTextWriterTag.H2);
+                writer.Write("SHOT-CHART");
+                writer.RenderEndTag();
 
                 // add allowed periods string
                 // generate period text
@@ -1538,112 +1538,112 @@ namespace eGrepAdv4Win
                 }
                 else
                 {
-                    wastl.AddStyleAttribute(HtmlTextWriterStyle.TextAlign, "center");
-                    wastl.RenderBeginTag(HtmlTextWriterTag.H6);
-                    wastl.Write( String.Join(" | ", periodText));
-                    wastl.RenderEndTag();
+                    writer.AddStyleAttribute(HtmlTextWriterStyle.TextAlign, "center");
+                    writer.RenderBeginTag(HtmlTextWriterTag.H6);
+                    writer.Write( String.Join(" | ", periodText));
+                    writer.RenderEndTag();
                 }
 
                 // The source is a placeholder that btnPrintReportHtml_Click replaces with the PNG
                 // data URI.
-                wastl.AddAttribute(HtmlTextWriterAttribute.Src, "[ShotChartImage]");
-                wastl.AddAttribute(HtmlTextWriterAttribute.Width, "600");
-                wastl.AddAttribute(HtmlTextWriterAttribute.Height, "300");
-                wastl.AddAttribute(HtmlTextWriterAttribute.Alt, "shotchart");
-                wastl.RenderBeginTag(HtmlTextWriterTag.Img);
-                wastl.RenderEndTag(); //img
+                writer.AddAttribute(HtmlTextWriterAttribute.Src, "[ShotChartImage]");
+                writer.AddAttribute(HtmlTextWriterAttribute.Width, "600");
+                writer.AddAttribute(HtmlTextWriterAttribute.Height, "300");
+                writer.AddAttribute(HtmlTextWriterAttribute.Alt, "shotchart");
+                writer.RenderBeginTag(HtmlTextWriterTag.Img);
+                writer.RenderEndTag(); //img
 
-                wastl.AddAttribute("style", "Margin-top:1cm;");
-                wastl.RenderBeginTag(HtmlTextWriterTag.Table);
+                writer.AddAttribute("style", "Margin-top:1cm;");
+                writer.RenderBeginTag(HtmlTextWriterTag.Table);
 
                 #region Images
 
-                wastl.RenderBeginTag(HtmlTextWriterTag.Tr);
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Td);
-                        wastl.AddAttribute(HtmlTextWriterAttribute.Src, "[home_save]");
-                        wastl.AddAttribute(HtmlTextWriterAttribute.Width, "16");
-                        wastl.AddAttribute(HtmlTextWriterAttribute.Height, "16");
-                        wastl.AddAttribute(HtmlTextWriterAttribute.Alt, "home_save");
-                        wastl.RenderBeginTag(HtmlTextWriterTag.Img);
-                        wastl.RenderEndTag(); //img
-                    wastl.RenderEndTag(); //td
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Td);
-                    wastl.Write("Shot taken by " + _homeTeamShortname + ", saved by GK");
-                    wastl.RenderEndTag(); //td
-                 wastl.RenderEndTag(); //tr
+                writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                        writer.AddAttribute(HtmlTextWriterAttribute.Src, "[home_save]");
+                        writer.AddAttribute(HtmlTextWriterAttribute.Width, "16");
+                        writer.AddAttribute(HtmlTextWriterAttribute.Height, "16");
+                        writer.AddAttribute(HtmlTextWriterAttribute.Alt, "home_save");
+                        writer.RenderBeginTag(HtmlTextWriterTag.Img);
+                        writer.RenderEndTag(); //img
+                    writer.RenderEndTag(); //td
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                    writer.Write("Shot taken by " + _homeTeamShortname + ", saved by GK");
+                    writer.RenderEndTag(); //td
+                 writer.RenderEndTag(); //tr
 
-                 wastl.RenderBeginTag(HtmlTextWriterTag.Tr);
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Td);
-                        wastl.AddAttribute(HtmlTextWriterAttribute.Src, "[home_goal]");
-                        wastl.AddAttribute(HtmlTextWriterAttribute.Width, "16");
-                        wastl.AddAttribute(HtmlTextWriterAttribute.Height, "16");
-                        wastl.AddAttribute(HtmlTextWriterAttribute.Alt, "home_goal");
-                        wastl.RenderBeginTag(HtmlTextWriterTag.Img);
-                        wastl.RenderEndTag(); //img
-                    wastl.RenderEndTag(); //td
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Td);
-                    wastl.Write("Goal scored by " + _homeTeamShortname);
-                    wastl.RenderEndTag(); //td
-                wastl.RenderEndTag(); //tr
+                 writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                        writer.AddAttribute(HtmlTextWriterAttribute.Src, "[home_goal]");
+                        writer.AddAttribute(HtmlTextWriterAttribute.Width, "16");
+                        writer.AddAttribute(HtmlTextWriterAttribute.Height, "16");
+                        writer.AddAttribute(HtmlTextWriterAttribute.Alt, "home_goal");
+                        writer.RenderBeginTag(HtmlTextWriterTag.Img);
+                        writer.RenderEndTag(); //img
+                    writer.RenderEndTag(); //td
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                    writer.Write("Goal scored by " + _homeTeamShortname);
+                    writer.RenderEndTag(); //td
+                writer.RenderEndTag(); //tr
 
-                wastl.RenderBeginTag(HtmlTextWriterTag.Tr);
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Td);
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Src, "[home_block]");
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Width, "16");
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Height, "16");
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Alt, "home_block");
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Img);
-                    wastl.RenderEndTag(); //img
-                    wastl.RenderEndTag(); //td
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Td);
-                        wastl.Write("Shot taken by "+_homeTeamShortname+", blocked by defender");
-                    wastl.RenderEndTag(); //td
-                wastl.RenderEndTag(); //tr
+                writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                    writer.AddAttribute(HtmlTextWriterAttribute.Src, "[home_block]");
+                    writer.AddAttribute(HtmlTextWriterAttribute.Width, "16");
+                    writer.AddAttribute(HtmlTextWriterAttribute.Height, "16");
+                    writer.AddAttribute(HtmlTextWriterAttribute.Alt, "home_block");
+                    writer.RenderBeginTag(HtmlTextWriterTag.Img);
+                    writer.RenderEndTag(); //img
+                    writer.RenderEndTag(); //td
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                        writer.Write("Shot taken by "+_homeTeamShortname+", blocked by defender");
+                    writer.RenderEndTag(); //td
+                writer.RenderEndTag(); //tr
 
-                wastl.RenderBeginTag(HtmlTextWriterTag.Tr);
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Td);
-                        wastl.AddAttribute(HtmlTextWriterAttribute.Src, "[away_save]");
-                        wastl.AddAttribute(HtmlTextWriterAttribute.Width, "16");
-                        wastl.AddAttribute(HtmlTextWriterAttribute.Height, "16");
-                        wastl.AddAttribute(HtmlTextWriterAttribute.Alt, "home_save");
-                        wastl.RenderBeginTag(HtmlTextWriterTag.Img);
-                        wastl.RenderEndTag(); //img
-                    wastl.RenderEndTag(); //td
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Td);
-                    wastl.Write("Shot taken by " + _awayTeamShortname + ", saved by GK");
-                    wastl.RenderEndTag(); //td
-                wastl.RenderEndTag(); //tr
+                writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                        writer.AddAttribute(HtmlTextWriterAttribute.Src, "[away_save]");
+                        writer.AddAttribute(HtmlTextWriterAttribute.Width, "16");
+                        writer.AddAttribute(HtmlTextWriterAttribute.Height, "16");
+                        writer.AddAttribute(HtmlTextWriterAttribute.Alt, "home_save");
+                        writer.RenderBeginTag(HtmlTextWriterTag.Img);
+                        writer.RenderEndTag(); //img
+                    writer.RenderEndTag(); //td
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                    writer.Write("Shot taken by " + _awayTeamShortname + ", saved by GK");
+                    writer.RenderEndTag(); //td
+                writer.RenderEndTag(); //tr
 
-                wastl.RenderBeginTag(HtmlTextWriterTag.Tr);
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Td);
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Src, "[away_goal]");
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Width, "16");
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Height, "16");
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Alt, "home_save");
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Img);
-                    wastl.RenderEndTag(); //img
-                    wastl.RenderEndTag(); //td
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Td);
-                        wastl.Write("Goal scored by "+_awayTeamShortname);
-                    wastl.RenderEndTag(); //td
-                wastl.RenderEndTag(); //tr
+                writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                    writer.AddAttribute(HtmlTextWriterAttribute.Src, "[away_goal]");
+                    writer.AddAttribute(HtmlTextWriterAttribute.Width, "16");
+                    writer.AddAttribute(HtmlTextWriterAttribute.Height, "16");
+                    writer.AddAttribute(HtmlTextWriterAttribute.Alt, "home_save");
+                    writer.RenderBeginTag(HtmlTextWriterTag.Img);
+                    writer.RenderEndTag(); //img
+                    writer.RenderEndTag(); //td
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                        writer.Write("Goal scored by "+_awayTeamShortname);
+                    writer.RenderEndTag(); //td
+                writer.RenderEndTag(); //tr
 
-                wastl.RenderBeginTag(HtmlTextWriterTag.Tr);
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Td);
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Src, "[away_block]");
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Width, "16");
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Height, "16");
-                    wastl.AddAttribute(HtmlTextWriterAttribute.Alt, "away_block");
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Img);
-                    wastl.RenderEndTag(); //img
-                wastl.RenderEndTag(); //td
-                    wastl.RenderBeginTag(HtmlTextWriterTag.Td);
-                        wastl.Write("Shot taken by " + _awayTeamShortname + ", blocked by defender");
-                    wastl.RenderEndTag(); //td
-                wastl.RenderEndTag(); //tr
+                writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                    writer.AddAttribute(HtmlTextWriterAttribute.Src, "[away_block]");
+                    writer.AddAttribute(HtmlTextWriterAttribute.Width, "16");
+                    writer.AddAttribute(HtmlTextWriterAttribute.Height, "16");
+                    writer.AddAttribute(HtmlTextWriterAttribute.Alt, "away_block");
+                    writer.RenderBeginTag(HtmlTextWriterTag.Img);
+                    writer.RenderEndTag(); //img
+                writer.RenderEndTag(); //td
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                        writer.Write("Shot taken by " + _awayTeamShortname + ", blocked by defender");
+                    writer.RenderEndTag(); //td
+                writer.RenderEndTag(); //tr
                 #endregion
 
-                wastl.RenderEndTag(); //table
+                writer.RenderEndTag(); //table
             }
 
             return stringWriter.ToString();
